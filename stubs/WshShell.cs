@@ -37,7 +37,8 @@ namespace IWshRuntimeLibrary
         public void Save()
         {
             byte[] localBasePath = Encoding.Default.GetBytes(TargetPath + "\0");
-            const int linkInfoHeaderSize = 0x1C, volumeIdSize = 17;
+            const int linkInfoHeaderSize = 0x1C, volumeIdSize = 17, localBasePathOffset = linkInfoHeaderSize + volumeIdSize;
+            int commonPathSuffixOffset = localBasePathOffset + localBasePath.Length;
             using (BinaryWriter writer = new BinaryWriter(File.Create(fullName)))
             {
                 // Header: size, link CLSID, flags HasLinkInfo, HasName, HasWorkingDir, HasArguments,
@@ -52,13 +53,13 @@ namespace IWshRuntimeLibrary
 
                 // LinkInfo: a fixed-drive VolumeID with an empty label, the local base path and an
                 // empty common path suffix.
-                writer.Write(linkInfoHeaderSize + volumeIdSize + localBasePath.Length + 1);
+                writer.Write(commonPathSuffixOffset + 1);
                 writer.Write(linkInfoHeaderSize);
                 writer.Write(1);
                 writer.Write(linkInfoHeaderSize);
-                writer.Write(linkInfoHeaderSize + volumeIdSize);
+                writer.Write(localBasePathOffset);
                 writer.Write(0);
-                writer.Write(linkInfoHeaderSize + volumeIdSize + localBasePath.Length);
+                writer.Write(commonPathSuffixOffset);
                 writer.Write(volumeIdSize);
                 writer.Write(3);
                 writer.Write(0);
