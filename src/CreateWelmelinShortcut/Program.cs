@@ -29,9 +29,8 @@ namespace CreateWelmelinShortcut
                 IWshShortcut shortcut = (IWshShortcut)shell.CreateShortcut(shortcutLocation);
                 string programFilesPath = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
                 shortcut.Description = "Run Welmelin using IE";
-                string thepath = programFilesPath + "\\Internet Explorer\\" + "iexplore.exe";
-                shortcut.IconLocation = thepath;
                 string target = programFilesPath + "\\Internet Explorer\\" + "iexplore.exe";
+                shortcut.IconLocation = target;
                 shortcut.WorkingDirectory = programFilesPath + "\\Internet Explorer";
                 shortcut.Arguments = "http://portal.example/studentlogin.web/studentlogin.aspx";
                 shortcut.TargetPath = target;
